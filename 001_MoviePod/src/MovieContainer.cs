@@ -24,7 +24,7 @@ namespace MoviePod
                 // An empty path keeps the previous Name.
                 if (_Location.Length > 0)
                 {
-                    int filenameStart = _Location.LastIndexOf('\\')+1;
+                    int filenameStart = _Location.LastIndexOf(Path.DirectorySeparatorChar)+1;
                     int filenameLength = (_Location.LastIndexOf('.') - filenameStart);
                     _Name = _Location.Substring(filenameStart, filenameLength);
                 }
@@ -75,15 +75,15 @@ namespace MoviePod
         public void SetSourceFile(string SourceFile)
         {
             if (SourceFile.Length == 0) return;
-            // The name is the text between the last backslash and the last dot, so "C:\v\clip.avi"
-            // gives "clip".
-            int filenameStart = SourceFile.LastIndexOf('\\')+1;
+            // The name is the text between the last directory separator and the last dot, so
+            // "C:\v\clip.avi" (or "/v/clip.avi") gives "clip".
+            int filenameStart = SourceFile.LastIndexOf(Path.DirectorySeparatorChar)+1;
             int filenameLength = (SourceFile.LastIndexOf('.') - filenameStart);
             _Name = SourceFile.Substring(filenameStart, filenameLength);
 
             // Output always goes to the storeMovies folder under the source name with an .mp4
             // extension, so sources with the same name map to the same output.
-            _Location = Properties.Settings.Default.storeMovies + "\\" + _Name + ".mp4";
+            _Location = Properties.Settings.Default.storeMovies + Path.DirectorySeparatorChar + _Name + ".mp4";
             
             // Each quality setting indexes a five-entry table, so audioQuality and videoQuality
             // must be 0 to 4. Quality 2, for example, gives 48000 Hz, 64 kbps audio and 1024 kbps

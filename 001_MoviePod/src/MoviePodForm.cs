@@ -87,7 +87,7 @@ namespace MoviePod
             {
                 // The default store is "<Personal folder>\MoviePod\Movies", where the middle part
                 // comes from the strProduct resource.
-                Properties.Settings.Default.storeMovies = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + _Product + "\\Movies";
+                Properties.Settings.Default.storeMovies = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar + _Product + Path.DirectorySeparatorChar + "Movies";
             }
 
             if (!Directory.Exists(Properties.Settings.Default.storeMovies))
@@ -546,12 +546,12 @@ namespace MoviePod
                 string fileName = Application.ExecutablePath;
                 // Strips the last path segment to get the program folder. For example,
                 // "C:\Apps\MoviePod.exe" becomes "C:\Apps".
-                fileName = fileName.Replace(fileName.Substring(fileName.LastIndexOf('\\')), "");
+                fileName = fileName.Replace(fileName.Substring(fileName.LastIndexOf(Path.DirectorySeparatorChar)), "");
 
                 // The encoder is expected at Tools\ffmpeg.exe beside the program, for example
                 // "C:\Apps\Tools\ffmpeg.exe".
-                ProcessStartInfo startInfo = new ProcessStartInfo(fileName+"\\Tools\\ffmpeg.exe", movie.CommandArgs);
-                startInfo.WorkingDirectory = fileName + "\\Tools";
+                ProcessStartInfo startInfo = new ProcessStartInfo(fileName + Path.DirectorySeparatorChar + "Tools" + Path.DirectorySeparatorChar + "ffmpeg.exe", movie.CommandArgs);
+                startInfo.WorkingDirectory = fileName + Path.DirectorySeparatorChar + "Tools";
                 startInfo.CreateNoWindow = true;
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 // Must be false for CreateNoWindow to take effect.

@@ -91,7 +91,7 @@ namespace MoviePod
 
             // Shows only the folder the user picked by removing the "\<product>\Movies" suffix
             // that 690 adds. For example, "D:\Videos\<product>\Movies" displays as "D:\Videos".
-            textLocation.Text = Settings.Default.storeMovies.Replace("\\" + _Product + "\\Movies", "");
+            textLocation.Text = Settings.Default.storeMovies.Replace(Path.DirectorySeparatorChar + _Product + Path.DirectorySeparatorChar + "Movies", "");
 
             Galnenex.iTunesXML itunes = new Galnenex.iTunesXML();
             List<String> userPlaylists = itunes.GetUserPlaylists();
@@ -120,7 +120,7 @@ namespace MoviePod
                 String oldMovies = Settings.Default.storeMovies;
                 // Movies always live two levels under the chosen folder. This is the same layout
                 // that 666 and 701 rely on.
-                String newMovies = folderBrowserDialog.SelectedPath + "\\" + _Product + "\\Movies";
+                String newMovies = folderBrowserDialog.SelectedPath + Path.DirectorySeparatorChar + _Product + Path.DirectorySeparatorChar + "Movies";
                 if (!Directory.Exists(newMovies))
                 {
                     Directory.CreateDirectory(newMovies);
@@ -134,7 +134,7 @@ namespace MoviePod
                 // Only top-level files were moved, so any subfolder remains.
                 Directory.Delete(oldMovies);
                 // Removes the "<product>" folder that held the old Movies folder.
-                Directory.Delete(oldMovies.Replace("\\Movies", ""));
+                Directory.Delete(oldMovies.Replace(Path.DirectorySeparatorChar + "Movies", ""));
 
                 textLocation.Text = folderBrowserDialog.SelectedPath;
                 Settings.Default.storeMovies = newMovies;

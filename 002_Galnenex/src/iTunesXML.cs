@@ -11,12 +11,12 @@ namespace Galnenex
 			string musicFolder	= Environment.GetFolderPath( Environment.SpecialFolder.MyMusic );
 			if ( musicFolder.Length == 0 )
 			{
-				musicFolder = Environment.GetFolderPath( Environment.SpecialFolder.Personal ) + "\\My Music";
+				musicFolder = Environment.GetFolderPath( Environment.SpecialFolder.Personal ) + System.IO.Path.DirectorySeparatorChar + "My Music";
 			}
 
 			if ( musicFolder.Length > 0 )
 			{
-				Read( musicFolder + "\\iTunes\\iTunes Music Library.xml" );
+				Read( System.IO.Path.Combine( musicFolder, "iTunes", "iTunes Music Library.xml" ) );
 			}
 			else
 			{

@@ -30,8 +30,8 @@ namespace Galnenex
                 if (streamWriter == null)
                 {
                     string FileName = Application.ExecutablePath;
-                    FileName = FileName.Replace(FileName.Substring(FileName.LastIndexOf('\\')), "");
-                    FileName += "\\MoviePod.log";
+                    FileName = FileName.Replace(FileName.Substring(FileName.LastIndexOf(Path.DirectorySeparatorChar)), "");
+                    FileName += Path.DirectorySeparatorChar + "MoviePod.log";
                     FileStream fs = new FileStream(FileName, FileMode.Append);
                     streamWriter = new StreamWriter(fs);
                     streamWriter.AutoFlush = true;
