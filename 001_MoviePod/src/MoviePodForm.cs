@@ -266,7 +266,7 @@ namespace MoviePod
             {
                 if (MoviesList.ContainsKey(item.Text))
                 {
-                    Process.Start(MoviesList[item.Text].Location);
+                    DesktopOpener.Open(MoviesList[item.Text].Location);
                 }
             }
         }
@@ -692,7 +692,7 @@ namespace MoviePod
         private void revealInExplorerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Opens the store folder through the shell.
-            Process.Start(Properties.Settings.Default.storeMovies);
+            DesktopOpener.Open(Properties.Settings.Default.storeMovies);
         }
 
         private void addToITunesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -758,7 +758,7 @@ namespace MoviePod
                 // Only http or https addresses are opened from the server-supplied link.
                 if (result == DialogResult.Yes && IsWebAddress(Properties.Settings.Default.productURL))
                 {
-                    Process.Start(Properties.Settings.Default.productURL);
+                    DesktopOpener.Open(Properties.Settings.Default.productURL);
                 }
             }
 

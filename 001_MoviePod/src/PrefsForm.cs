@@ -143,7 +143,7 @@ namespace MoviePod
 
         private void buttonRegister_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.productURL);
+            DesktopOpener.Open(Settings.Default.productURL);
         }
 
         private void buttonActivate_Click(object sender, EventArgs e)
@@ -181,7 +181,7 @@ namespace MoviePod
 
         private void linkGalnenex_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(Settings.Default.companyURL);
+            DesktopOpener.Open(Settings.Default.companyURL);
         }
     }
 }

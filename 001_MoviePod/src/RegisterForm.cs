@@ -67,7 +67,7 @@ namespace MoviePod
 		private void buttonRegister_Click(object sender, EventArgs e)
 		{
 			// go to web site
-			System.Diagnostics.Process.Start(Settings.Default.productURL);
+			DesktopOpener.Open(Settings.Default.productURL);
 			// Close runs only after the browser launch returns, so if Process.Start throws, the
 			// dialog stays open.
 			this.Close();
