@@ -1,7 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using MoviePod.Properties;
+using Xunit;
 
 namespace MoviePod.Tests
 {
@@ -16,6 +20,17 @@ namespace MoviePod.Tests
             return store;
         }
 
+        // Makes a short movie with the system's ffmpeg.
+        public static string MakeClip(string folder, string name, int seconds = 1)
+        {
+            string path = Path.Combine(folder, name);
+            Process p = Process.Start(new ProcessStartInfo("ffmpeg", String.Format(
+                "-loglevel error -y -f lavfi -i testsrc=duration={0}:size=320x240:rate=25 -f lavfi -i sine=duration={0} -shortest \"{1}\"", seconds, path))
+                { UseShellExecute = false });
+            p.WaitForExit();
+            return path;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -24,6 +39,89 @@ namespace MoviePod.Tests
         public static object Call(object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        // The registration notice is a modal dialog shown at most once a minute, so tests that
+        // run the window keep it to the minute it was last shown in.
+        static void NoticeShown(MoviePodForm form)
+        {
+            form.GetType().GetField("LastNagMinute", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, DateTime.Now.Minute);
+        }
+
+        // Shows the main window, so that its list can hold a selection.
+        public static MoviePodForm Shown(MoviePodForm form)
+        {
+            NoticeShown(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        // Runs the window's message loop until done() holds.
+        public static void Pump(MoviePodForm form, Func<bool> done, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                NoticeShown(form);
+                Application.DoEvents();
+                Thread.Sleep(20);
+                if (DateTime.Now > end) throw new TimeoutException();
+            }
+        }
+
+        // Presses the button with this text on the next dialog that shows one.
+        public static void Answer(string button)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    foreach (Control c in f.Controls)
+                        if (c is Button && c.Text.Replace("&", "") == button && c.Visible)
+                        {
+                            timer.Stop();
+                            ((Button)c).PerformClick();
+                            return;
+                        }
+            };
+            timer.Start();
+        }
+
+        static bool inChild;
+
+        // The program finds its encoder beside the running executable, which in the test host is
+        // not this folder. A test that converts calls this first: in the test host it runs that same
+        // test in a process of this executable and returns true; in that process it returns false.
+        public static bool RunInChild()
+        {
+            if (inChild) return false;
+            MethodBase test = new StackFrame(1).GetMethod();
+            string exe = new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath;
+            Process p = Process.Start(new ProcessStartInfo("mono", String.Format("\"{0}\" {1} {2}", exe, test.DeclaringType.FullName, test.Name))
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, output);
+            return true;
+        }
+
+        public static int Main(string[] args)
+        {
+            inChild = true;
+            try
+            {
+                Type type = Assembly.GetExecutingAssembly().GetType(args[0]);
+                type.GetMethod(args[1]).Invoke(Activator.CreateInstance(type), null);
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    form.Dispose();
+                return 0;
+            }
+            catch (TargetInvocationException e)
+            {
+                Console.Error.WriteLine(e.InnerException);
+                return 1;
+            }
         }
     }
 }
