@@ -406,7 +406,7 @@ namespace MoviePod
 
         private void toolStripHelp_Click(object sender, EventArgs e)
         {
-
+            DesktopOpener.Open(Properties.Settings.Default.productURL);
         }
 
         #endregion
@@ -479,6 +479,10 @@ namespace MoviePod
                             // every tick.
                             listViewItem.SubItems[1].Text = Resource.GetString("strFailed");
                             listViewItem.ImageIndex = 2;
+                            if (Properties.Settings.Default.warnFailed)
+                            {
+                                MessageBox.Show(movie.Name + ": " + Resource.GetString("strFailed"), _Product, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            }
                         }
                         break;
                     case MovieContainer.States.Converting:

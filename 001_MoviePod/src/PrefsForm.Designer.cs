@@ -326,6 +326,7 @@ namespace MoviePod
             resources.ApplyResources(this.buttonHelp, "buttonHelp");
             this.buttonHelp.Name = "buttonHelp";
             this.buttonHelp.UseVisualStyleBackColor = true;
+            this.buttonHelp.Click += new System.EventHandler(this.buttonRegister_Click);
             // 
             // toolTip
             // 
@@ -451,6 +452,7 @@ namespace MoviePod
             resources.ApplyResources(this.comboBoxPlaylist, "comboBoxPlaylist");
             this.comboBoxPlaylist.Name = "comboBoxPlaylist";
             this.comboBoxPlaylist.Sorted = true;
+            this.comboBoxPlaylist.SelectedIndexChanged += new System.EventHandler(this.comboBoxPlaylist_SelectedIndexChanged);
             this.comboBoxPlaylist.Text = global::MoviePod.Properties.Settings.Default.iTunesPlaylist;
             // 
             // checkBoxUpdateiPod

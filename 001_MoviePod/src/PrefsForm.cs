@@ -108,6 +108,12 @@ namespace MoviePod
             }
         }
 
+        private void comboBoxPlaylist_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // A DropDownList raises no TextChanged under Mono, so the chosen playlist is written here.
+            comboBoxPlaylist.DataBindings["Text"].WriteValue();
+        }
+
         private void buttonClose_Click(object sender, EventArgs e)
         {
             this.Close();
