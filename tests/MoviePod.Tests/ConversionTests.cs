@@ -165,19 +165,27 @@ namespace MoviePod.Tests
         }
 
         [Fact]
-        public void AFileThatIsNotAMovieFails()
+        public void AFileThatIsNotAMovieFailsAndWarnsWhileAsked()
         {
             if (RunInChild()) return;
             string store = NewStore();
-            string bad = Path.Combine(Path.GetTempPath(), "bad.avi");
-            File.WriteAllText(bad, "not a movie");
             MoviePodForm form = new MoviePodForm();
 
-            Call(form, "genericAdd", bad);
-            Pump(form, () => Idle(form));
+            foreach (bool warn in new[] { true, false })
+            {
+                string bad = Path.Combine(Path.GetTempPath(), "bad" + warn + ".avi");
+                File.WriteAllText(bad, "not a movie");
+                Settings.Default.warnFailed = warn;
+                Timer warning = Answer("OK");
+                Call(form, "genericAdd", bad);
+                Pump(form, () => Idle(form));
+                bool warned = !warning.Enabled;
+                warning.Stop();
 
-            Assert.Equal("Failed", Item(form, "bad").SubItems[1].Text);
-            Assert.False(File.Exists(Path.Combine(store, "bad.mp4")));
+                Assert.Equal(warn, warned);
+                Assert.Equal("Failed", Item(form, "bad" + warn).SubItems[1].Text);
+                Assert.False(File.Exists(Path.Combine(store, "bad" + warn + ".mp4")));
+            }
         }
 
         [Fact]
@@ -199,7 +207,8 @@ namespace MoviePod.Tests
             Call(form, "OnClosing", closing);
             Assert.False(closing.Cancel);
             Call(form, "OnClosed", EventArgs.Empty);
-            Pump(form, () => Idle(form));
+            form.Dispose();
+            for (int i = 0; i < 100 && File.Exists(Path.Combine(store, "long.mp4")); i++) System.Threading.Thread.Sleep(100);
             Assert.False(File.Exists(Path.Combine(store, "long.mp4")));
         }
 
@@ -208,28 +217,14 @@ namespace MoviePod.Tests
         {
             string store = NewStore();
             File.WriteAllText(Path.Combine(store, "done.mp4"), "done");
-            string bin = Path.Combine(store, "bin");
-            Directory.CreateDirectory(bin);
-            string opened = Path.Combine(bin, "opened");
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + opened + "\"\n");
-            Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-            try
+            string opened = FakeOpener();
+            using (MoviePodForm form = Shown(new MoviePodForm()))
             {
-                using (MoviePodForm form = Shown(new MoviePodForm()))
-                {
-                    Item(form, "done").Selected = true;
-                    Call(form, "genericPreview");
-                    Call(form, "revealInExplorerToolStripMenuItem_Click", null, EventArgs.Empty);
-                }
-                System.Threading.Thread.Sleep(500);
-                Assert.Equal(new[] { Path.Combine(store, "done.mp4"), store }, File.ReadAllLines(opened));
+                Item(form, "done").Selected = true;
+                Call(form, "genericPreview");
+                Call(form, "revealInExplorerToolStripMenuItem_Click", null, EventArgs.Empty);
             }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
+            Assert.Equal(new[] { Path.Combine(store, "done.mp4"), store }, Opened(opened, 2));
         }
 
         [Theory]

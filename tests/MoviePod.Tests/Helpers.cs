@@ -70,8 +70,32 @@ namespace MoviePod.Tests
             }
         }
 
-        // Presses the button with this text on the next dialog that shows one.
-        public static void Answer(string button)
+        // Puts an xdg-open first on PATH that writes each thing it is asked to open as a line of the
+        // file it returns.
+        public static string FakeOpener()
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "moviepod-test-bin");
+            Directory.CreateDirectory(bin);
+            string opened = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + opened + "\"\n");
+            Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+            File.Delete(opened);
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(bin))
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return opened;
+        }
+
+        // What the opener was asked to open, once it has been asked count times or five seconds
+        // have passed.
+        public static string[] Opened(string opened, int count)
+        {
+            for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < count); i++) Thread.Sleep(100);
+            return File.ReadAllLines(opened);
+        }
+
+        // Presses the button with this text on the next dialog that shows one. The timer stops once
+        // it has pressed it.
+        public static System.Windows.Forms.Timer Answer(string button)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -86,20 +110,24 @@ namespace MoviePod.Tests
                         }
             };
             timer.Start();
+            return timer;
         }
 
         static bool inChild;
 
         // The program finds its encoder beside the running executable, which in the test host is
-        // not this folder. A test that converts calls this first: in the test host it runs that same
-        // test in a process of this executable and returns true; in that process it returns false.
-        public static bool RunInChild()
+        // not this folder, and Mono reads the home folder once. A test that needs either calls this:
+        // in the test host it runs that same test in a process of this executable (with HOME set to
+        // home, if given) and returns true; in that process it returns false.
+        public static bool RunInChild(string home = null)
         {
             if (inChild) return false;
             MethodBase test = new StackFrame(1).GetMethod();
             string exe = new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath;
-            Process p = Process.Start(new ProcessStartInfo("mono", String.Format("\"{0}\" {1} {2}", exe, test.DeclaringType.FullName, test.Name))
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            ProcessStartInfo start = new ProcessStartInfo("mono", String.Format("\"{0}\" {1} {2}", exe, test.DeclaringType.FullName, test.Name))
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            if (home != null) start.EnvironmentVariables["HOME"] = home;
+            Process p = Process.Start(start);
             string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
             p.WaitForExit();
             Assert.True(p.ExitCode == 0, output);

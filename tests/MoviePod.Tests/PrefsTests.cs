@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using MoviePod.Properties;
+using Xunit;
+using static MoviePod.Tests.Helpers;
+
+namespace MoviePod.Tests
+{
+    public class PrefsTests
+    {
+        [Fact]
+        public void BrowseMovesTheMoviesUnderTheChosenFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "moviepod-browse-" + Guid.NewGuid().ToString("N"));
+            string oldStore = Path.Combine(root, "old", "MoviePod", "Movies");
+            Directory.CreateDirectory(oldStore);
+            File.WriteAllText(Path.Combine(oldStore, "clip.mp4"), "clip");
+            Settings.Default.storeMovies = oldStore;
+
+            using (PrefsForm prefs = new PrefsForm())
+            {
+                Assert.Equal(Path.Combine(root, "old"), Field<TextBox>(prefs, "textLocation").Text);
+                Field<FolderBrowserDialog>(prefs, "folderBrowserDialog").SelectedPath = Path.Combine(root, "new");
+                Directory.CreateDirectory(Path.Combine(root, "new"));
+                Answer("OK");
+                Call(prefs, "buttonBrowse_Click", null, EventArgs.Empty);
+                Assert.Equal(Path.Combine(root, "new"), Field<TextBox>(prefs, "textLocation").Text);
+            }
+
+            string newStore = Path.Combine(root, "new", "MoviePod", "Movies");
+            Assert.Equal(newStore, Settings.Default.storeMovies);
+            Assert.True(File.Exists(Path.Combine(newStore, "clip.mp4")));
+            Assert.False(Directory.Exists(Path.Combine(root, "old", "MoviePod")));
+            MovieContainer movie = new MovieContainer();
+            movie.SetSourceFile("/v/next.avi");
+            Assert.Equal(Path.Combine(newStore, "next.mp4"), movie.Location);
+        }
+
+        [Fact]
+        public void CheckBoxesAreKeptWhenSaved()
+        {
+            using (PrefsForm prefs = new PrefsForm())
+            {
+                prefs.Show();
+                foreach (string box in new[] { "checkBoxPlaySound", "checkBoxWarnFailed", "checkBoxCheckVersion" })
+                    Field<CheckBox>(prefs, box).Checked = false;
+                Field<CheckBox>(prefs, "checkBoxDebugMode").Checked = true;
+            }
+            Settings.Default.Save();
+            Settings.Default.Reload();
+            try
+            {
+                Assert.False(Settings.Default.playSound || Settings.Default.warnFailed || Settings.Default.checkVersion);
+                Assert.True(Settings.Default.debugMode);
+            }
+            finally
+            {
+                Settings.Default.Reset();
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheProductAndItsLinksOpenTheirPages()
+        {
+            string opened = FakeOpener();
+            using (PrefsForm prefs = new PrefsForm(4))
+            {
+                prefs.Show();
+                Assert.Equal("MoviePod", Field<Label>(prefs, "labelProduct").Text);
+                Assert.Equal("Version 1.0.0", Field<Label>(prefs, "labelVersion").Text);
+                Assert.StartsWith("Copyright ©", Field<Label>(prefs, "labelCopyright").Text);
+                Call(prefs, "linkGalnenex_LinkClicked", null, null);
+                Field<Button>(prefs, "buttonHelp").PerformClick();
+            }
+            using (MoviePodForm form = new MoviePodForm())
+                Call(form, "toolStripHelp_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { Settings.Default.companyURL, Settings.Default.productURL, Settings.Default.productURL }, Opened(opened, 3));
+        }
+    }
+}
