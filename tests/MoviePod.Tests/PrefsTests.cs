@@ -38,8 +38,10 @@ namespace MoviePod.Tests
         }
 
         [Fact]
-        public void CheckBoxesAreKeptWhenSaved()
+        public void SettingsAreKeptWhenSaved()
         {
+            File.Delete(System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath);
+            Settings.Default.Reload();
             using (PrefsForm prefs = new PrefsForm())
             {
                 prefs.Show();
@@ -53,6 +55,8 @@ namespace MoviePod.Tests
             {
                 Assert.False(Settings.Default.playSound || Settings.Default.warnFailed || Settings.Default.checkVersion);
                 Assert.True(Settings.Default.debugMode);
+                Assert.Equal("MPEG-4", Settings.Default.videoFormat);
+                Assert.Equal("http://www.vendor.example", Settings.Default.companyURL);
             }
             finally
             {
