@@ -68,7 +68,7 @@ namespace MoviePod
 		{
 			// go to web site
 			DesktopOpener.Open(Settings.Default.productURL);
-			// Close runs only after the browser launch returns, so if Process.Start throws, the
+			// Close runs only after the browser launch returns, so if the opener throws, the
 			// dialog stays open.
 			this.Close();
 		}
