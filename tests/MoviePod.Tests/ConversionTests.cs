@@ -224,7 +224,7 @@ namespace MoviePod.Tests
                 Call(form, "genericPreview");
                 Call(form, "revealInExplorerToolStripMenuItem_Click", null, EventArgs.Empty);
             }
-            Assert.Equal(new[] { Path.Combine(store, "done.mp4"), store }, Opened(opened, 2));
+            Assert.Equal(new[] { store, Path.Combine(store, "done.mp4") }, Opened(opened, 2));
         }
 
         [Theory]

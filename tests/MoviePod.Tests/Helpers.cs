@@ -85,12 +85,14 @@ namespace MoviePod.Tests
             return opened;
         }
 
-        // What the opener was asked to open, once it has been asked count times or five seconds
-        // have passed.
+        // What the opener was asked to open, sorted (each ask runs in a process of its own), once it
+        // has been asked count times or five seconds have passed.
         public static string[] Opened(string opened, int count)
         {
             for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < count); i++) Thread.Sleep(100);
-            return File.ReadAllLines(opened);
+            string[] lines = File.ReadAllLines(opened);
+            Array.Sort(lines, StringComparer.Ordinal);
+            return lines;
         }
 
         // Presses the button with this text on the next dialog that shows one. The timer stops once
