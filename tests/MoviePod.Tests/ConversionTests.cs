@@ -12,11 +12,6 @@ namespace MoviePod.Tests
 {
     public class ConversionTests
     {
-        static ListViewItem Item(MoviePodForm form, string name)
-        {
-            return Field<ListView>(form, "listView").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == name);
-        }
-
         static MovieContainer Movie(MoviePodForm form, string name)
         {
             return Field<Dictionary<string, MovieContainer>>(form, "MoviesList")[name];

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -41,11 +42,22 @@ namespace MoviePod.Tests
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
-        // The registration notice is a modal dialog shown at most once a minute, so tests that
-        // run the window keep it to the minute it was last shown in.
+        // The registration notice is a modal dialog shown at most once a minute: this tells the
+        // window it was last shown in that minute.
+        public static void NoticeShownIn(MoviePodForm form, int minute)
+        {
+            form.GetType().GetField("LastNagMinute", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, minute);
+        }
+
+        // Tests that run the window keep the notice to the minute it was last shown in.
         static void NoticeShown(MoviePodForm form)
         {
-            form.GetType().GetField("LastNagMinute", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, DateTime.Now.Minute);
+            NoticeShownIn(form, DateTime.Now.Minute);
+        }
+
+        public static ListViewItem Item(MoviePodForm form, string name)
+        {
+            return Field<ListView>(form, "listView").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == name);
         }
 
         // Shows the main window, so that its list can hold a selection.

@@ -55,7 +55,7 @@ namespace MoviePod.Tests
                 foreach (bool remove in new[] { false, true })
                 {
                     Settings.Default.removeFromMoviePod = remove;
-                    ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == (remove ? "handed" : "kept"));
+                    ListViewItem item = Item(form, remove ? "handed" : "kept");
                     item.Selected = true;
                     Assert.Contains("to the library", Console(() => Call(form, "toolStripiTunes_Click", null, EventArgs.Empty)));
                     item.Selected = false;

@@ -76,7 +76,7 @@ namespace MoviePod.Tests
             string opened = FakeOpener();
             Settings.Default.regName = "";
             MoviePodForm form = new MoviePodForm();
-            Action anotherMinute = () => form.GetType().GetField("LastNagMinute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, -1);
+            Action anotherMinute = () => NoticeShownIn(form, -1);
 
             anotherMinute();
             Timer later = Answer("Later");
