@@ -364,7 +364,23 @@ namespace MoviePod
                 {
                     //  Open Registration Tab
                     PrefsForm prefs = new PrefsForm(3);
-                    prefs.ShowDialog();
+                    genericPrefsForm(prefs);
+                }
+            }
+        }
+
+        private void genericPrefsForm(PrefsForm prefsForm)
+        {
+            prefsForm.ShowDialog();
+
+            // Browse may have moved the store, so finished movies point at their file in the
+            // current one, by the same rule as MovieContainer.SetSourceFile. A movie that has just
+            // finished is still Success when the notice opens this from the queue's last tick.
+            foreach (MovieContainer movie in MoviesList.Values)
+            {
+                if (movie.State == MovieContainer.States.Normal || movie.State == MovieContainer.States.Success)
+                {
+                    movie.Location = Properties.Settings.Default.storeMovies + Path.DirectorySeparatorChar + movie.Name + ".mp4";
                 }
             }
         }
@@ -401,7 +417,7 @@ namespace MoviePod
         private void toolStripPrefs_Click(object sender, EventArgs e)
         {
             PrefsForm prefsForm = new PrefsForm();
-            prefsForm.ShowDialog();
+            genericPrefsForm(prefsForm);
         }
 
         private void toolStripHelp_Click(object sender, EventArgs e)

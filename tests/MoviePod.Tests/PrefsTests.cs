@@ -38,6 +38,39 @@ namespace MoviePod.Tests
         }
 
         [Fact]
+        public void ListedMoviesFollowBrowse()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "moviepod-browse-" + Guid.NewGuid().ToString("N"));
+            Settings.Default.storeMovies = Path.Combine(root, "old", "MoviePod", "Movies");
+            Directory.CreateDirectory(Settings.Default.storeMovies);
+            Directory.CreateDirectory(Path.Combine(root, "new"));
+            File.WriteAllText(Path.Combine(Settings.Default.storeMovies, "clip.mp4"), "clip");
+            string opened = FakeOpener();
+            using (MoviePodForm form = Shown(new MoviePodForm()))
+            {
+                Timer browse = new Timer { Interval = 100 };
+                browse.Tick += (s, e) =>
+                {
+                    foreach (Form prefs in Application.OpenForms)
+                        if (prefs is PrefsForm)
+                        {
+                            browse.Stop();
+                            Field<FolderBrowserDialog>(prefs, "folderBrowserDialog").SelectedPath = Path.Combine(root, "new");
+                            Answer("OK");
+                            Call(prefs, "buttonBrowse_Click", null, EventArgs.Empty);
+                            prefs.Close();
+                            return;
+                        }
+                };
+                browse.Start();
+                Call(form, "toolStripPrefs_Click", null, EventArgs.Empty);
+                Item(form, "clip").Selected = true;
+                Call(form, "genericPreview");
+            }
+            Assert.Equal(new[] { Path.Combine(root, "new", "MoviePod", "Movies", "clip.mp4") }, Opened(opened, 1));
+        }
+
+        [Fact]
         public void SettingsAreKeptWhenSaved()
         {
             File.Delete(System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath);
