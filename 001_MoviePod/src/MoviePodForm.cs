@@ -180,8 +180,16 @@ namespace MoviePod
 
         protected override void OnClosed(EventArgs e)
         {
-            // Makes the worker's polling loop stop the encoder once the window has closed.
+            // Makes the worker's polling loop stop the encoder once the window has closed, and
+            // waits for it to delete the partial file before the program ends. The timer is
+            // stopped first, so no queued movie starts meanwhile.
             cancelConvert = true;
+            timerConvert.Enabled = false;
+            while (convertWorker.IsBusy)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
             base.OnClosed(e);
         }
 

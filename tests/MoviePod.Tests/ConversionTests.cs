@@ -203,7 +203,6 @@ namespace MoviePod.Tests
             Assert.False(closing.Cancel);
             Call(form, "OnClosed", EventArgs.Empty);
             form.Dispose();
-            for (int i = 0; i < 100 && File.Exists(Path.Combine(store, "long.mp4")); i++) System.Threading.Thread.Sleep(100);
             Assert.False(File.Exists(Path.Combine(store, "long.mp4")));
         }
 
