@@ -26,6 +26,8 @@ namespace MoviePod
                 {
                     int filenameStart = _Location.LastIndexOf(Path.DirectorySeparatorChar)+1;
                     int filenameLength = (_Location.LastIndexOf('.') - filenameStart);
+                    // A file part without a dot is the name whole.
+                    if (filenameLength < 0) filenameLength = _Location.Length - filenameStart;
                     _Name = _Location.Substring(filenameStart, filenameLength);
                 }
             }
@@ -76,9 +78,11 @@ namespace MoviePod
         {
             if (SourceFile.Length == 0) return;
             // The name is the text between the last directory separator and the last dot, so
-            // "C:\v\clip.avi" (or "/v/clip.avi") gives "clip".
+            // "C:\v\clip.avi" (or "/v/clip.avi") gives "clip"; a file part without a dot is the
+            // name whole.
             int filenameStart = SourceFile.LastIndexOf(Path.DirectorySeparatorChar)+1;
             int filenameLength = (SourceFile.LastIndexOf('.') - filenameStart);
+            if (filenameLength < 0) filenameLength = SourceFile.Length - filenameStart;
             _Name = SourceFile.Substring(filenameStart, filenameLength);
 
             // Output always goes to the storeMovies folder under the source name with an .mp4
@@ -151,7 +155,7 @@ namespace MoviePod
                 {
                     FileInfo f = new FileInfo(_Location);
                     // 1048576 bytes per MB.
-                    double MB = f.Length/1048576.0+.005; //roundoff error correction
+                    double MB = f.Length/1048576.0;
                     _Size = MB.ToString("f2")+" MB";
                 }
                 return _Size;

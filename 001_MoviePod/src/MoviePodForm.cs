@@ -224,8 +224,8 @@ namespace MoviePod
             MovieContainer movie = new MovieContainer();
             movie.SetSourceFile(fileName);
 
-            // Warn User of Overwrite
-            if (File.Exists(movie.Location))
+            // Warn User of Overwrite, or of a movie under the same name still in the list
+            if (File.Exists(movie.Location) || MoviesList.ContainsKey(movie.Name))
             {
                 string message = String.Format(Resource.GetString("strMovieExists"), _Product);
                 DialogResult result = MessageBox.Show(message, Resource.GetString("strMovieExistsTitle"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -336,12 +336,12 @@ namespace MoviePod
                         {
                             // There is a single cancel flag, and it applies to whatever the worker
                             // is converting, which is always this movie since only one runs at a
-                            // time.
+                            // time. The worker deletes its partial file once the encoder has stopped.
                             if (MoviesList[key].State == MovieContainer.States.Converting)
                             {
                                 cancelConvert = true;
                             }
-                            if (File.Exists(MoviesList[key].Location))
+                            else if (File.Exists(MoviesList[key].Location))
                                 File.Delete(MoviesList[key].Location);
                             MoviesList.Remove(key);
                             item.Remove();
@@ -517,9 +517,9 @@ namespace MoviePod
                         }
                         break;
                     // Success is a one-shot state. It is consumed here, either by deleting the
-                    // movie or by switching it to Normal.
+                    // movie once it has been handed to the library or by switching it to Normal.
                     case MovieContainer.States.Success:
-                        if (Properties.Settings.Default.removeFromMoviePod)
+                        if (Properties.Settings.Default.removeFromMoviePod && Properties.Settings.Default.addToiTunes)
                         {
                             File.Delete(MoviesList[listViewItem.Text].Location);
                             MoviesList.Remove(listViewItem.Text);
@@ -623,6 +623,10 @@ namespace MoviePod
                     }
                 }
 
+                // The exit code is read before the process is released.
+                int exitCode = conversionProcess.ExitCode;
+                conversionProcess.Dispose();
+
                 // Cancelled Done
                 if (cancelConvert)
                 {
@@ -633,7 +637,7 @@ namespace MoviePod
                 }
 
                 // Failed
-                if (conversionProcess.ExitCode > 0)
+                if (exitCode != 0)
                 {
                     Console.WriteLine("Conversion Failed");
                     movie.State = MovieContainer.States.Failed;

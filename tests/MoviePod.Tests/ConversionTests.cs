@@ -39,6 +39,9 @@ namespace MoviePod.Tests
             string clip = MakeClip(Path.GetTempPath(), "clip.avi");
             Settings.Default.videoFormat = "MPEG-4";
             Settings.Default.videoResolution = "320x240 (4:3)";
+            // Only a movie handed to the library is removed once converted.
+            Settings.Default.removeFromMoviePod = true;
+            Settings.Default.addToiTunes = false;
             MoviePodForm form = new MoviePodForm();
 
             Call(form, "genericAdd", clip);
@@ -50,6 +53,13 @@ namespace MoviePod.Tests
             Assert.Matches(@"^\d+\.\d\d MB$", Item(form, "clip").SubItems[1].Text);
             Assert.Equal("Idle", Field<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text);
             Assert.Equal("mpeg4,320,240;aac", Probe(Path.Combine(store, "clip.mp4")));
+
+            Settings.Default.addToiTunes = true;
+            Settings.Default.addToPlaylist = false;
+            Call(form, "genericAdd", MakeClip(Path.GetTempPath(), "handed.avi"));
+            Pump(form, () => Idle(form));
+            Assert.Null(Item(form, "handed"));
+            Assert.False(File.Exists(Path.Combine(store, "handed.mp4")));
         }
 
         [Fact]
@@ -63,7 +73,7 @@ namespace MoviePod.Tests
 
             Answer("Cancel");
             Call(form, "genericAdd", clip);
-            Assert.Equal("0.01 MB", Item(form, "clip").SubItems[1].Text);
+            Assert.Equal("0.00 MB", Item(form, "clip").SubItems[1].Text);
             Assert.Equal(MovieContainer.States.Normal, Movie(form, "clip").State);
 
             Answer("OK");
@@ -72,6 +82,14 @@ namespace MoviePod.Tests
             Pump(form, () => Idle(form));
             Assert.Single(Field<ListView>(form, "listView").Items.Cast<ListViewItem>());
             Assert.NotEqual("old", File.ReadAllText(Path.Combine(store, "clip.mp4")).Substring(0, 3));
+
+            // A movie still queued under the same name asks too, and stays listed once.
+            string twice = MakeClip(Path.GetTempPath(), "twice.avi");
+            Call(form, "genericAdd", twice);
+            Answer("OK");
+            Call(form, "genericAdd", twice);
+            Assert.Single(Field<ListView>(form, "listView").Items.Cast<ListViewItem>(), i => i.Text == "twice");
+            Pump(form, () => Idle(form));
         }
 
         [Fact]
@@ -267,6 +285,12 @@ namespace MoviePod.Tests
             Settings.Default.deinterlaceVideo = false;
             movie.SetSourceFile("/home/u/my.holiday.mov");
             Assert.DoesNotContain("-deinterlace", movie.CommandArgs);
+
+            // A file part without a dot is the name whole.
+            movie.SetSourceFile("/home/u.v/clip");
+            Assert.Equal("/store/clip.mp4", movie.Location);
+            movie.Location = "/store.d/other";
+            Assert.Equal("other", movie.Name);
         }
     }
 }
