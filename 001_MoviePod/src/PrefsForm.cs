@@ -127,6 +127,8 @@ namespace MoviePod
                 // Movies always live two levels under the chosen folder. This is the same layout
                 // that 666 and 701 rely on.
                 String newMovies = folderBrowserDialog.SelectedPath + Path.DirectorySeparatorChar + _Product + Path.DirectorySeparatorChar + "Movies";
+                // The current location again leaves the movies where they are.
+                if (newMovies == oldMovies) return;
                 if (!Directory.Exists(newMovies))
                 {
                     Directory.CreateDirectory(newMovies);
@@ -137,10 +139,18 @@ namespace MoviePod
                     File.Move(file, file.Replace(oldMovies, newMovies));
                 }
                 // Directory.Delete is not recursive, so it throws IOException if anything is left.
-                // Only top-level files were moved, so any subfolder remains.
-                Directory.Delete(oldMovies);
-                // Removes the "<product>" folder that held the old Movies folder.
-                Directory.Delete(oldMovies.Replace(Path.DirectorySeparatorChar + "Movies", ""));
+                // Only top-level files were moved, so any subfolder remains, and so do the old
+                // folders; the movies still move to the new store.
+                try
+                {
+                    Directory.Delete(oldMovies);
+                    // Removes the "<product>" folder that held the old Movies folder.
+                    Directory.Delete(oldMovies.Replace(Path.DirectorySeparatorChar + "Movies", ""));
+                }
+                catch (IOException error)
+                {
+                    Console.WriteLine("Failed to remove the old folders: " + error.Message);
+                }
 
                 textLocation.Text = folderBrowserDialog.SelectedPath;
                 Settings.Default.storeMovies = newMovies;

@@ -35,6 +35,27 @@ namespace MoviePod.Tests
             MovieContainer movie = new MovieContainer();
             movie.SetSourceFile("/v/next.avi");
             Assert.Equal(Path.Combine(newStore, "next.mp4"), movie.Location);
+
+            // A store with a subfolder still moves its movies, and the old folders stay; the current
+            // location again keeps the store, even an empty one.
+            Directory.CreateDirectory(Path.Combine(newStore, "extras"));
+            Browse(Path.Combine(root, "old"));
+            Assert.Equal(oldStore, Settings.Default.storeMovies);
+            Assert.True(File.Exists(Path.Combine(oldStore, "clip.mp4")));
+            Assert.True(Directory.Exists(Path.Combine(newStore, "extras")));
+            File.Delete(Path.Combine(oldStore, "clip.mp4"));
+            Browse(Path.Combine(root, "old"));
+            Assert.True(Directory.Exists(oldStore));
+        }
+
+        static void Browse(string folder)
+        {
+            using (PrefsForm prefs = new PrefsForm())
+            {
+                Field<FolderBrowserDialog>(prefs, "folderBrowserDialog").SelectedPath = folder;
+                Answer("OK");
+                Call(prefs, "buttonBrowse_Click", null, EventArgs.Empty);
+            }
         }
 
         [Fact]
