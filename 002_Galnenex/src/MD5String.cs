@@ -33,7 +33,7 @@ namespace Galnenex
 		public override bool Equals( object o ) { return ( hash == o.ToString() ); }
 		public static implicit operator string( MD5String md5 ) { return md5.hash; }
 		public override string ToString() { return hash; }
-		public override int GetHashCode() { return base.GetHashCode(); }
+		public override int GetHashCode() { return hash.GetHashCode(); }
 
 		#region MEMBERS
 

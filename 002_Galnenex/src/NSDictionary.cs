@@ -45,14 +45,15 @@ namespace Galnenex
 							case "dict":
 								D = new NSDictionary();
 								D.Skip(SkipList);
-								D.loadDictFromXml(xmlFile);
+								// An empty <dict/> has no end element to stop at.
+								if (!xmlFile.IsEmptyElement) D.loadDictFromXml(xmlFile);
 								if (IsArray) Dic.Add(D);
 								else this[keyname] = D;
 								break;
 							case "array":
 								Dic = new List<object>();
 								this[keyname] = Dic;
-								IsArray = true;
+								IsArray = !xmlFile.IsEmptyElement;
 								break;
 							case "true":
 								if (IsArray) Dic.Add(true);
@@ -133,11 +134,17 @@ namespace Galnenex
 		public bool loadFromFile(string fileName)
 		{
 			XmlTextReader xmlFile = new XmlTextReader(fileName);
-			xmlFile.XmlResolver = null;
-			xmlFile.MoveToContent();
-			skipToFirstDict(xmlFile);
-			loadDictFromXml(xmlFile);
-			xmlFile.Close();
+			try
+			{
+				xmlFile.XmlResolver = null;
+				xmlFile.MoveToContent();
+				skipToFirstDict(xmlFile);
+				loadDictFromXml(xmlFile);
+			}
+			finally
+			{
+				xmlFile.Close();
+			}
 			return true;
 		}
 

@@ -37,6 +37,8 @@ namespace MoviePod.Tests
   <key>Blob</key><data>AQID</data>
   <key>On</key><true/>
   <key>Off</key><false/>
+  <key>NoList</key><array/>
+  <key>NoDict</key><dict/>
   <key>Hidden</key><dict><key>Secret</key><string>x</string></dict>
   <key>List</key><array><string>a</string><integer>7</integer><true/><dict><key>Inner</key><string>b</string></dict></array>
   <key>After</key><string>end</string>
@@ -51,6 +53,8 @@ namespace MoviePod.Tests
             Assert.Equal(0, d["Blob"]);
             Assert.Equal(true, d["On"]);
             Assert.Equal(false, d["Off"]);
+            Assert.Empty(d.GetArray("NoList"));
+            Assert.Empty(d.GetDictionary("NoDict"));
             Assert.False(d.ContainsKey("Hidden") || d.ContainsKey("Secret"));
             List<object> list = d.GetArray("List");
             Assert.Equal(new object[] { "a", 7, true }, list.GetRange(0, 3));
