@@ -8,7 +8,7 @@ anew for each request. Each request's hash is logged. It listens on 127.0.0.1 on
 reaches it through Mono's http_proxy:
 
     python3 stubs/update-server/serve.py 8631
-    http_proxy=http://127.0.0.1:8631 mono 001_MoviePod/bin/Debug/net48/MoviePod.exe
+    http_proxy=http://127.0.0.1:8631 mono MoviePod/bin/Debug/net48/MoviePod.exe
 """
 import json
 import os
