@@ -42,7 +42,7 @@ namespace MoviePod
             InitRegistration();
 
             // Check Version
-            InitUpdatCheck();
+            InitUpdateCheck();
 
             // Setup Local Store
             InitMoviePodDir();
@@ -66,7 +66,7 @@ namespace MoviePod
             }
         }
                 
-        private void InitUpdatCheck()
+        private void InitUpdateCheck()
         {
             DateTime lastUpdate = Properties.Settings.Default.lastUpdateCheck;
 
