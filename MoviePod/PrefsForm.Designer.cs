@@ -72,12 +72,12 @@ namespace MoviePod
             this.checkBoxCheckVersion = new System.Windows.Forms.CheckBox();
             this.checkBoxWarnFailed = new System.Windows.Forms.CheckBox();
             this.checkBoxPlaySound = new System.Windows.Forms.CheckBox();
-            this.trackBar2 = new System.Windows.Forms.TrackBar();
+            this.trackBarVideo = new System.Windows.Forms.TrackBar();
             this.trackBarAudio = new System.Windows.Forms.TrackBar();
             this.checkBoxDeinterlace = new System.Windows.Forms.CheckBox();
             this.comboBoxVideoResolution = new System.Windows.Forms.ComboBox();
             this.comboBoxVideoFormat = new System.Windows.Forms.ComboBox();
-            this.labelWaring = new System.Windows.Forms.Label();
+            this.labelWarning = new System.Windows.Forms.Label();
             this.checkBoxRemoveMovie = new System.Windows.Forms.CheckBox();
             this.comboBoxPlaylist = new System.Windows.Forms.ComboBox();
             this.checkBoxUpdateiPod = new System.Windows.Forms.CheckBox();
@@ -91,7 +91,7 @@ namespace MoviePod
             this.tabRegistration.SuspendLayout();
             this.tabAbout.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.trackBar2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarVideo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarAudio)).BeginInit();
             this.SuspendLayout();
             // 
@@ -142,7 +142,7 @@ namespace MoviePod
             this.tabConversion.Controls.Add(this.labelNormal);
             this.tabConversion.Controls.Add(this.labelHigh);
             this.tabConversion.Controls.Add(this.labelLow);
-            this.tabConversion.Controls.Add(this.trackBar2);
+            this.tabConversion.Controls.Add(this.trackBarVideo);
             this.tabConversion.Controls.Add(this.trackBarAudio);
             this.tabConversion.Controls.Add(this.labelAudioQuality);
             this.tabConversion.Controls.Add(this.checkBoxDeinterlace);
@@ -192,7 +192,7 @@ namespace MoviePod
             // 
             // tabiTunes
             // 
-            this.tabiTunes.Controls.Add(this.labelWaring);
+            this.tabiTunes.Controls.Add(this.labelWarning);
             this.tabiTunes.Controls.Add(this.checkBoxRemoveMovie);
             this.tabiTunes.Controls.Add(this.comboBoxPlaylist);
             this.tabiTunes.Controls.Add(this.checkBoxUpdateiPod);
@@ -373,14 +373,14 @@ namespace MoviePod
             this.checkBoxPlaySound.Name = "checkBoxPlaySound";
             this.checkBoxPlaySound.UseVisualStyleBackColor = true;
             // 
-            // trackBar2
+            // trackBarVideo
             // 
-            this.trackBar2.DataBindings.Add(new System.Windows.Forms.Binding("Value", global::MoviePod.Properties.Settings.Default, "videoQuality", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            resources.ApplyResources(this.trackBar2, "trackBar2");
-            this.trackBar2.LargeChange = 1;
-            this.trackBar2.Maximum = 4;
-            this.trackBar2.Name = "trackBar2";
-            this.trackBar2.Value = global::MoviePod.Properties.Settings.Default.videoQuality;
+            this.trackBarVideo.DataBindings.Add(new System.Windows.Forms.Binding("Value", global::MoviePod.Properties.Settings.Default, "videoQuality", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.trackBarVideo, "trackBarVideo");
+            this.trackBarVideo.LargeChange = 1;
+            this.trackBarVideo.Maximum = 4;
+            this.trackBarVideo.Name = "trackBarVideo";
+            this.trackBarVideo.Value = global::MoviePod.Properties.Settings.Default.videoQuality;
             // 
             // trackBarAudio
             // 
@@ -424,12 +424,12 @@ namespace MoviePod
             this.comboBoxVideoFormat.Name = "comboBoxVideoFormat";
             this.comboBoxVideoFormat.Text = global::MoviePod.Properties.Settings.Default.videoFormat;
             // 
-            // labelWaring
+            // labelWarning
             // 
-            this.labelWaring.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::MoviePod.Properties.Settings.Default, "addToiTunes", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.labelWaring.Enabled = global::MoviePod.Properties.Settings.Default.addToiTunes;
-            resources.ApplyResources(this.labelWaring, "labelWaring");
-            this.labelWaring.Name = "labelWaring";
+            this.labelWarning.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::MoviePod.Properties.Settings.Default, "addToiTunes", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.labelWarning.Enabled = global::MoviePod.Properties.Settings.Default.addToiTunes;
+            resources.ApplyResources(this.labelWarning, "labelWarning");
+            this.labelWarning.Name = "labelWarning";
             // 
             // checkBoxRemoveMovie
             // 
@@ -515,7 +515,7 @@ namespace MoviePod
             this.tabAbout.ResumeLayout(false);
             this.tabAbout.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.trackBar2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarVideo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarAudio)).EndInit();
             this.ResumeLayout(false);
         }
@@ -560,8 +560,8 @@ namespace MoviePod
         private Label labelRegisteredTo;
         private Button buttonHelp;
         private CheckBox checkBoxDebugMode;
-        private Label labelWaring;
-        private TrackBar trackBar2;
+        private Label labelWarning;
+        private TrackBar trackBarVideo;
         private TrackBar trackBarAudio;
         private Label labelNormal;
         private Label labelHigh;

@@ -74,7 +74,7 @@ namespace MoviePod
             checkBoxAddToiTunes.Text = Resource.GetString("strAddToLibrary");
             checkBoxUpdateiPod.Text = Resource.GetString("strUpdateiPod");
             checkBoxRemoveMovie.Text = String.Format(Resource.GetString("strRemoveFromThis"), _Product);
-            labelWaring.Text = Resource.GetString("strWarningRemove");
+            labelWarning.Text = Resource.GetString("strWarningRemove");
 
             labelRegisterDetail.Text = String.Format(Resource.GetString("strRegisterDetail"), _Product) + " " + String.Format(Resource.GetString("strFreeUpgrades"), _Product);
             labelSupport.Text = Resource.GetString("strSupport");

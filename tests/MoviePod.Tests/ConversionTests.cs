@@ -128,7 +128,7 @@ namespace MoviePod.Tests
                 Field<CheckBox>(prefs, "checkBoxDeinterlace").Checked = true;
                 for (int quality = 0; quality < 5; quality++)
                 {
-                    Field<TrackBar>(prefs, "trackBar2").Value = quality;
+                    Field<TrackBar>(prefs, "trackBarVideo").Value = quality;
                     Field<TrackBar>(prefs, "trackBarAudio").Value = quality;
                     string copy = Path.Combine(Path.GetTempPath(), "q" + quality + ".avi");
                     File.Copy(clip, copy, true);
