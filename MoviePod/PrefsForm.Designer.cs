@@ -58,7 +58,7 @@ namespace MoviePod
             this.buttonActivate = new System.Windows.Forms.Button();
             this.maskedTextBoxRegCode = new System.Windows.Forms.MaskedTextBox();
             this.tabAbout = new System.Windows.Forms.TabPage();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxProduct = new System.Windows.Forms.PictureBox();
             this.labelVersion = new System.Windows.Forms.Label();
             this.labelCopyright = new System.Windows.Forms.Label();
             this.labelProduct = new System.Windows.Forms.Label();
@@ -90,7 +90,7 @@ namespace MoviePod
             this.tabiTunes.SuspendLayout();
             this.tabRegistration.SuspendLayout();
             this.tabAbout.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxProduct)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarVideo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarAudio)).BeginInit();
             this.SuspendLayout();
@@ -272,7 +272,7 @@ namespace MoviePod
             // 
             // tabAbout
             // 
-            this.tabAbout.Controls.Add(this.pictureBox1);
+            this.tabAbout.Controls.Add(this.pictureBoxProduct);
             this.tabAbout.Controls.Add(this.labelVersion);
             this.tabAbout.Controls.Add(this.labelCopyright);
             this.tabAbout.Controls.Add(this.labelProduct);
@@ -281,12 +281,12 @@ namespace MoviePod
             this.tabAbout.Name = "tabAbout";
             this.tabAbout.UseVisualStyleBackColor = true;
             // 
-            // pictureBox1
+            // pictureBoxProduct
             // 
-            this.pictureBox1.Image = global::MoviePod.Properties.Resources.tmp;
-            resources.ApplyResources(this.pictureBox1, "pictureBox1");
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.TabStop = false;
+            this.pictureBoxProduct.Image = global::MoviePod.Properties.Resources.imgProduct;
+            resources.ApplyResources(this.pictureBoxProduct, "pictureBoxProduct");
+            this.pictureBoxProduct.Name = "pictureBoxProduct";
+            this.pictureBoxProduct.TabStop = false;
             // 
             // labelVersion
             // 
@@ -514,7 +514,7 @@ namespace MoviePod
             this.tabRegistration.PerformLayout();
             this.tabAbout.ResumeLayout(false);
             this.tabAbout.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxProduct)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarVideo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarAudio)).EndInit();
             this.ResumeLayout(false);
@@ -568,7 +568,7 @@ namespace MoviePod
         private Label labelLow;
         private ToolTip toolTip;
         private TextBox textBoxRegistered;
-        private PictureBox pictureBox1;
+        private PictureBox pictureBoxProduct;
         private Label labelRegisterDetail;
         private Label labelSupport;
         private GroupBox groupBox1;

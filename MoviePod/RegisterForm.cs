@@ -21,7 +21,7 @@ namespace MoviePod
 		private Button buttonAlreadyRegistered;
 		private IContainer components;
 
-		private PictureBox pictureBox1;
+		private PictureBox pictureBoxProduct;
 
 		// constructor
 		public RegisterForm()
@@ -99,8 +99,8 @@ namespace MoviePod
 			this.labelPleaseRegister = new System.Windows.Forms.Label();
 			this.labelRegisterDetail = new System.Windows.Forms.Label();
 			this.labelFreeUpgrades = new System.Windows.Forms.Label();
-			this.pictureBox1 = new System.Windows.Forms.PictureBox();
-			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+			this.pictureBoxProduct = new System.Windows.Forms.PictureBox();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxProduct)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// buttonRegister
@@ -167,22 +167,22 @@ namespace MoviePod
 			this.labelFreeUpgrades.TabIndex = 6;
 			this.labelFreeUpgrades.Text = "upgrades";
 			// 
-			// pictureBox1
+			// pictureBoxProduct
 			// 
-			this.pictureBox1.Image = global::MoviePod.Properties.Resources.tmp;
-			this.pictureBox1.Location = new System.Drawing.Point(12, 12);
-			this.pictureBox1.Name = "pictureBox1";
-			this.pictureBox1.Size = new System.Drawing.Size(96, 138);
-			this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-			this.pictureBox1.TabIndex = 7;
-			this.pictureBox1.TabStop = false;
+			this.pictureBoxProduct.Image = global::MoviePod.Properties.Resources.imgProduct;
+			this.pictureBoxProduct.Location = new System.Drawing.Point(12, 12);
+			this.pictureBoxProduct.Name = "pictureBoxProduct";
+			this.pictureBoxProduct.Size = new System.Drawing.Size(96, 138);
+			this.pictureBoxProduct.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+			this.pictureBoxProduct.TabIndex = 7;
+			this.pictureBoxProduct.TabStop = false;
 			// 
 			// RegisterForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(447, 191);
-			this.Controls.Add(this.pictureBox1);
+			this.Controls.Add(this.pictureBoxProduct);
 			this.Controls.Add(this.labelFreeUpgrades);
 			this.Controls.Add(this.labelRegisterDetail);
 			this.Controls.Add(this.labelPleaseRegister);
@@ -195,7 +195,7 @@ namespace MoviePod
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxProduct)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -666,9 +666,9 @@ namespace MoviePod.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap tmp {
+        internal static global::System.Drawing.Bitmap imgProduct {
             get {
-                object obj = ResourceManager.GetObject("tmp", resourceCulture);
+                object obj = ResourceManager.GetObject("imgProduct", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
