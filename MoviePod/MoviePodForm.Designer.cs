@@ -29,7 +29,7 @@ namespace MoviePod
         private System.Windows.Forms.ToolStripMenuItem revealInExplorerToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem previewToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addToITunesToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
 		private System.Windows.Forms.ToolStripMenuItem removeToolStripMenuItem;
 		private System.Windows.Forms.ImageList imageListConversion;
         private System.Windows.Forms.ColumnHeader columnSize;
@@ -77,7 +77,7 @@ namespace MoviePod
             this.revealInExplorerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.previewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToITunesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.removeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.convertWorker = new System.ComponentModel.BackgroundWorker();
@@ -221,7 +221,7 @@ namespace MoviePod
             this.revealInExplorerToolStripMenuItem,
             this.previewToolStripMenuItem,
             this.addToITunesToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.toolStripSeparator3,
             this.removeToolStripMenuItem});
             this.contextMenuStrip.Name = "contextMenuStrip";
             resources.ApplyResources(this.contextMenuStrip, "contextMenuStrip");
@@ -244,10 +244,10 @@ namespace MoviePod
             this.addToITunesToolStripMenuItem.Name = "addToITunesToolStripMenuItem";
             this.addToITunesToolStripMenuItem.Click += new System.EventHandler(this.addToITunesToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // toolStripSeparator3
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            resources.ApplyResources(this.toolStripSeparator3, "toolStripSeparator3");
             // 
             // removeToolStripMenuItem
             // 
