@@ -25,8 +25,8 @@ namespace Galnenex
 		{
 			bool skip = false;
 			string itemname = "", keyname = "";
-			List<object> Dic = null;
-			NSDictionary D = null;
+			List<object> array = null;
+			NSDictionary dict = null;
 			bool IsArray = false;
 			while (xmlFile.Read())
 			{
@@ -43,24 +43,24 @@ namespace Galnenex
 						switch (itemname)
 						{
 							case "dict":
-								D = new NSDictionary();
-								D.Skip(SkipList);
+								dict = new NSDictionary();
+								dict.Skip(SkipList);
 								// An empty <dict/> has no end element to stop at.
-								if (!xmlFile.IsEmptyElement) D.loadDictFromXml(xmlFile);
-								if (IsArray) Dic.Add(D);
-								else this[keyname] = D;
+								if (!xmlFile.IsEmptyElement) dict.loadDictFromXml(xmlFile);
+								if (IsArray) array.Add(dict);
+								else this[keyname] = dict;
 								break;
 							case "array":
-								Dic = new List<object>();
-								this[keyname] = Dic;
+								array = new List<object>();
+								this[keyname] = array;
 								IsArray = !xmlFile.IsEmptyElement;
 								break;
 							case "true":
-								if (IsArray) Dic.Add(true);
+								if (IsArray) array.Add(true);
 								else this[keyname] = true;
 								break;
 							case "false":
-								if (IsArray) Dic.Add(false);
+								if (IsArray) array.Add(false);
 								else this[keyname] = false;
 								break;
 						}
@@ -73,19 +73,19 @@ namespace Galnenex
 								keyname = xmlFile.Value;
 								break;
 							case "string":
-								if (IsArray) Dic.Add(xmlFile.Value.ToString());
+								if (IsArray) array.Add(xmlFile.Value.ToString());
 								else this[keyname] = xmlFile.Value.ToString();
 								break;
 							case "integer":
-								if (IsArray) Dic.Add(int.Parse(xmlFile.Value));
+								if (IsArray) array.Add(int.Parse(xmlFile.Value));
 								else this[keyname] = int.Parse(xmlFile.Value);
 								break;
 							case "date":
-								if (IsArray) Dic.Add(xmlFile.Value.ToString());
+								if (IsArray) array.Add(xmlFile.Value.ToString());
 								else this[keyname] = xmlFile.Value.ToString();
 								break;
 							case "data":
-								if (IsArray) Dic.Add(0);
+								if (IsArray) array.Add(0);
 								else this[keyname] = 0;
 								break;
 						}
