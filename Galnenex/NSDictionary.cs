@@ -73,16 +73,16 @@ namespace Galnenex
 								keyname = xmlFile.Value;
 								break;
 							case "string":
-								if (IsArray) array.Add(xmlFile.Value.ToString());
-								else this[keyname] = xmlFile.Value.ToString();
+								if (IsArray) array.Add(xmlFile.Value);
+								else this[keyname] = xmlFile.Value;
 								break;
 							case "integer":
 								if (IsArray) array.Add(int.Parse(xmlFile.Value));
 								else this[keyname] = int.Parse(xmlFile.Value);
 								break;
 							case "date":
-								if (IsArray) array.Add(xmlFile.Value.ToString());
-								else this[keyname] = xmlFile.Value.ToString();
+								if (IsArray) array.Add(xmlFile.Value);
+								else this[keyname] = xmlFile.Value;
 								break;
 							case "data":
 								if (IsArray) array.Add(0);

@@ -106,7 +106,7 @@ namespace MoviePod
             toolStripiTunes.Text = Resource.GetString("strAddToITunes");
             toolStripRemove.Text = Resource.GetString("strRemove");
             toolStripPrefs.Text = Resource.GetString("strPreferences");
-            toolStripHelp.Text = Resource.GetString("strHelp"); ;
+            toolStripHelp.Text = Resource.GetString("strHelp");
             toolStripStatusLabel.Text = Resource.GetString("strIdle");
         }
 
@@ -353,7 +353,7 @@ namespace MoviePod
             }
             catch (Exception e)
             {
-                Console.WriteLine("genericRemove Failed: " + e.Message.ToString());
+                Console.WriteLine("genericRemove Failed: " + e.Message);
             }
         }
 
@@ -596,7 +596,7 @@ namespace MoviePod
                 }
                 catch (Exception error)
                 {
-                    Console.WriteLine("Error starting conversion process: "+error.Message.ToString());
+                    Console.WriteLine("Error starting conversion process: "+error.Message);
                     movie.State = MovieContainer.States.Failed;
                     return;
                 }
@@ -618,7 +618,7 @@ namespace MoviePod
                         }
                         catch (Exception error)
                         {
-                            Console.WriteLine("Failed to kill process: " + error.Message.ToString());
+                            Console.WriteLine("Failed to kill process: " + error.Message);
                         }
                     }
                 }
@@ -762,7 +762,7 @@ namespace MoviePod
             }
             catch (Exception error)
             {
-                Console.WriteLine(error.Message.ToString());
+                Console.WriteLine(error.Message);
             }
         }
 
