@@ -90,7 +90,8 @@ namespace MoviePod
             linkCompany.Text = Settings.Default.companyURL;
 
             // Shows only the folder the user picked by removing the "\<product>\Movies" suffix
-            // that 690 adds. For example, "D:\Videos\<product>\Movies" displays as "D:\Videos".
+            // that MoviePodForm.InitMoviePodDir and Browse add. For example,
+            // "D:\Videos\<product>\Movies" displays as "D:\Videos".
             textLocation.Text = Settings.Default.storeMovies.Replace(Path.DirectorySeparatorChar + _Product + Path.DirectorySeparatorChar + "Movies", "");
 
             Galnenex.iTunesXML itunes = new Galnenex.iTunesXML();
@@ -125,7 +126,7 @@ namespace MoviePod
             {
                 String oldMovies = Settings.Default.storeMovies;
                 // Movies always live two levels under the chosen folder. This is the same layout
-                // that 666 and 701 rely on.
+                // that MoviePodForm.InitMoviePodDir makes and Init strips for display.
                 String newMovies = folderBrowserDialog.SelectedPath + Path.DirectorySeparatorChar + _Product + Path.DirectorySeparatorChar + "Movies";
                 // The current location again leaves the movies where they are.
                 if (newMovies == oldMovies) return;
@@ -184,7 +185,7 @@ namespace MoviePod
 
                     buttonActivate.Text = Resource.GetString("strDeactivate");
 
-                    // Stored upper-cased, while the check at 726 used the text as typed.
+                    // Stored upper-cased, while the check above used the text as typed.
                     Settings.Default.regCode = maskedTextBoxRegCode.Text.ToUpper();
                     regDeactivate = true;
                 }
