@@ -57,11 +57,11 @@ namespace Galnenex
 
 						NSDictionary dictPL = (NSDictionary)oPL;
 
-						if ( dictPL.ContainsKey( "Master" ) )			continue;		// PLAYLIST NAMED 'Master' HIDDEN	***
+						if ( dictPL.ContainsKey( "Master" ) )			continue;		// the library's own playlist, flagged Master
 						if ( dictPL.ContainsKey( "Smart Info" ) )		continue;
 						if ( dictPL.ContainsKey( "Videos" ) )			continue;
-						if ( dictPL.ContainsKey( "Podcasts" ) )			continue;		// PLAYLIST NAMED 'Podcasts' HIDDEN	***
-						if ( dictPL.ContainsKey( "Party Shuffle" ) )	continue;		// PLAYLIST NAMED 'Party Shuffle' HIDDEN	***
+						if ( dictPL.ContainsKey( "Podcasts" ) )			continue;		// the playlist flagged Podcasts
+						if ( dictPL.ContainsKey( "Party Shuffle" ) )	continue;		// the playlist flagged Party Shuffle
 												
 						ret.Add( dictPL.GetString( "Name" ) );
 					}
