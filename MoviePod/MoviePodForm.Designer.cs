@@ -47,11 +47,11 @@ namespace MoviePod
 			}
 			base.Dispose(disposing);
 		}
-		#region Windows 窗体设计器生成的代码
+		#region Windows Form Designer generated code
 
 		/// <summary>
-		/// 设计器支持所需的方法 - 不要修改
-		/// 使用代码编辑器修改此方法的内容。
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent()
 		{
